@@ -1,0 +1,6 @@
+namespace FT.DP
+{
+    public class BasePage : System.Web.UI.Page
+    {
+    }
+}

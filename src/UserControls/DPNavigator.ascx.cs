@@ -1,0 +1,3 @@
+public partial class UserControls_DPNavigator : System.Web.UI.UserControl
+{
+}
