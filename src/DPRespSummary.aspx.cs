@@ -61,9 +61,6 @@ public partial class DPGateway_DPRespSummary : FT.DP.BasePage
             // The four values are spliced into the statement text, so each passes through SqlQuote
             // first; a value holding a quote would otherwise end the literal early.
             sqlText = "Exec stp_DPGetResponseSummary '" + SqlQuote(user.UserId.Trim()) + "', '" + SqlQuote(user.GroupId) + "', '" + SqlQuote(hidBankId.Value.Trim()) + "', '" + SqlQuote(hidBatchId.Value) + "' ";
-            functionReturnValue = 0;
-            errorMsg = "";
-            dtff = null;
 
             dtff = new DataFetcher(GenericConfigManager.DPGATEWAY_CONN_STRING);
             dt = dtff.ExecuteTable(sqlText, ref functionReturnValue, ref errorMsg, 0);
