@@ -52,7 +52,7 @@ public partial class DPGateway_DPRespSummary : FT.DP.BasePage
             string sqlText = "";
             int functionReturnValue = 0;
             string errorMsg = "";
-            DataFetcher dtff = null;
+            DataFetcher dataFetcher = null;
             DataTable dt = null;
             #endregion
 
@@ -62,11 +62,11 @@ public partial class DPGateway_DPRespSummary : FT.DP.BasePage
             // first; a value holding a quote would otherwise end the literal early.
             sqlText = "Exec stp_DPGetResponseSummary '" + SqlQuote(user.UserId.Trim()) + "', '" + SqlQuote(user.GroupId) + "', '" + SqlQuote(hidBankId.Value.Trim()) + "', '" + SqlQuote(hidBatchId.Value) + "' ";
 
-            dtff = new DataFetcher(GenericConfigManager.DPGATEWAY_CONN_STRING);
-            dt = dtff.ExecuteTable(sqlText, ref functionReturnValue, ref errorMsg, 0);
+            dataFetcher = new DataFetcher(GenericConfigManager.DPGATEWAY_CONN_STRING);
+            dt = dataFetcher.ExecuteTable(sqlText, ref functionReturnValue, ref errorMsg, 0);
             // The connection is closed before the return code is checked, so both paths leave it
             // closed.
-            dtff.CloseConnection();
+            dataFetcher.CloseConnection();
 
             if (functionReturnValue == 0)
             {
